@@ -42,6 +42,8 @@ namespace CellTemplateProblem
 
             InitializeComponent();
 
+            DataContext = new MainWindowViewModel();
+
             CreateColumns();
 
         }
