@@ -173,17 +173,17 @@ namespace CellTemplateProblem
 
         {
 
-            FrameworkElementFactory textEditFactory = new FrameworkElementFactory(typeof(TextBlock));
+            FrameworkElementFactory textBlockFactory = new FrameworkElementFactory(typeof(TextBlock));
 
-            textEditFactory.SetValue(TextBlock.ForegroundProperty, new SolidColorBrush(Colors.Blue));
+            textBlockFactory.SetValue(TextBlock.ForegroundProperty, new SolidColorBrush(Colors.Blue));
 
-            textEditFactory.SetBinding(TextBlock.TextProperty, CloneBinding());
+            textBlockFactory.SetBinding(TextBlock.TextProperty, CloneBinding());
 
 
 
             DataTemplate cellTemplate = new DataTemplate();
 
-            cellTemplate.VisualTree = textEditFactory;
+            cellTemplate.VisualTree = textBlockFactory;
 
             cellTemplate.Seal();
 
