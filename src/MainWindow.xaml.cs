@@ -68,7 +68,7 @@ namespace CellTemplateProblem
 
             {
 
-                var ieColumn = new GridViewDataColumn { Name = "Column" + i, Header = "Column" + i, Tag = i  };
+                var column = new GridViewDataColumn { Name = "Column" + i, Header = "Column" + i, Tag = i  };
 
                 
 
@@ -82,21 +82,21 @@ namespace CellTemplateProblem
 
                 // Passes the column itself, so the converter can tell which column a value belongs
                 // to.
-                binding.ConverterParameter = ieColumn;
+                binding.ConverterParameter = column;
 
 
 
-                ieColumn.DataMemberBinding = binding;
+                column.DataMemberBinding = binding;
 
                 // Both templates copy the binding as it stands here, so any change to it must come
                 // before these calls.
-                ieColumn.CellEditTemplate = CreateCellEditTemplate();
+                column.CellEditTemplate = CreateCellEditTemplate();
 
-                ieColumn.CellTemplate = CreateCellTemplate();
+                column.CellTemplate = CreateCellTemplate();
 
 
 
-                grid.Columns.Add(ieColumn);
+                grid.Columns.Add(column);
 
             }
 
